@@ -54,8 +54,8 @@ namespace RabbitMQTool.Components
             try
             {
                 // The password is set after Uri so it is used alongside the user and host parsed
-                // from the URI.
-                var factory = new ConnectionFactory {Uri = uri, Password = password};
+                // from the URI. Recovery is off because this class reconnects lazily itself.
+                var factory = new ConnectionFactory {Uri = new Uri(uri), Password = password, AutomaticRecoveryEnabled = false};
 
                 var conn = factory.CreateConnection();
 
