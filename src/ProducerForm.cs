@@ -110,7 +110,6 @@ namespace RabbitMQTool
         // 内容初始化
         protected override void Init()
         {
-            this.txtMessage.Clear();
             AddMessage("如果需要更详细的参数设定,请直接至Web管理插件。");
 
             // ComboBox内容初始化
