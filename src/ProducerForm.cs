@@ -408,6 +408,7 @@ namespace RabbitMQTool
                         queueMsg.RouteKey, queueMsg.Properties, body.ToBytes());
                     Interlocked.Decrement(ref _messages);
                     Interlocked.Decrement(ref sendMessages);
+                    Thread.Sleep(ThreadThinkTime);
                 }
             }
             _semaphore.Release();
