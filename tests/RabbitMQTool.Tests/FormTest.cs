@@ -108,8 +108,12 @@ namespace RabbitMQTool.Tests
                 form.Close();
             }
             Application.DoEvents();
-            Broker.ExchangeDelete(Name);
-            Broker.QueueDelete(Name);
+            // A refused passive declare closes Broker, so the clean-up takes a channel of its own.
+            using (var model = _brokerConnection.CreateModel())
+            {
+                model.ExchangeDelete(Name);
+                model.QueueDelete(Name);
+            }
             _brokerConnection.Close();
             if (_savedConfig != null)
             {
