@@ -19,6 +19,7 @@ namespace RabbitMQTool
         private Action _chkRunState;
         private Semaphore _semaphore;
         private int _messages;
+        private Timer _timeoutTimer;
         private readonly Action<bool> _btnStartState;
         private readonly Action<bool> _btnStopState;
 
@@ -177,6 +178,9 @@ namespace RabbitMQTool
             // Polls every 200 ms after a 500 ms delay on a thread-pool thread, which is why
             // SetTaskState has to marshal to the UI thread.
             var taskStateTimer = new Timer(x => { CheckTaskState(); }, null, 500, 200);
+            // One run-time timer for all runs, restarted by each Start so that an earlier run's
+            // limit cannot stop a later run.
+            _timeoutTimer = new Timer(StopTask, "超时停止", Timeout.Infinite, Timeout.Infinite);
 
             // 按钮事件初始化
             this.btnExchagneCreate.Click += (s, e) =>
@@ -360,7 +364,7 @@ namespace RabbitMQTool
                     });
                 }
                 // 检验是否达成条件所需要的Timer.
-                new Timer(StopTask, "超时停止", seconds * 1000, -1);
+                _timeoutTimer.Change(seconds * 1000, Timeout.Infinite);
 
                 // The buttons are switched to the running state before the workers are released,
                 // so Start cannot be pressed twice in a row.

@@ -193,7 +193,7 @@ namespace RabbitMQTool.Tests
         public void ThinkTimeSpacesTheMessagesAndStopEndsTheRun()
         {
             DeclareBound();
-            Send(1, 100, 60, 200, 300);
+            Send(1, 100, 4, 200, 300);
             Assert.True(WaitFor(() => Running && Log.Contains("剩余消息数：")));
             WaitFor(() => false, 1000); // pumps the form for a second
             Assert.True(Running);
@@ -205,9 +205,9 @@ namespace RabbitMQTool.Tests
             var sent = Count();
             Assert.InRange(sent, 1u, 99u);
 
-            // A new run sends its full count.
-            Send(2, 5, 60, 0, 0);
-            Assert.True(WaitFor(() => Count() == sent + 5));
+            // A new run sends its full count, though it outlasts the stopped run's time limit.
+            Send(2, 40, 60, 200, 300);
+            Assert.True(WaitFor(() => Idle && Count() == sent + 40));
         }
 
         [Fact]
