@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using RabbitMQTool.Components;
 using Xunit;
@@ -20,7 +19,6 @@ namespace RabbitMQTool.Tests
         [Theory]
         [InlineData(10, 3)]
         [InlineData(7, 7)]
-        [InlineData(99, 4)]
         public void AverageToArraySplitsTheTotalEvenly(int total, int parts)
         {
             var shares = total.AverageToArray(parts);

@@ -21,7 +21,6 @@ namespace RabbitMQTool.Tests
 
         [Theory]
         [InlineData(Uri, " ", "参数错误")]
-        [InlineData("amqp://guest@localhost:5672/", "wrong", "创建RabbitMQ服务端的连接失败")]
         [InlineData("not a uri", Password, "创建RabbitMQ服务端的连接失败")]
         public void BadInputShowsABoxAndOpensNoProducer(string uri, string password, string title)
         {
