@@ -72,9 +72,9 @@ namespace RabbitMQTool.Components
         {
             get
             {
-                // Creates a new channel only while the connection is open. Otherwise it returns
-                // the old, closed channel or null, and it does not reconnect itself.
-                if ((_channel == null || !_channel.IsOpen) && IsConnected)
+                // Creates a new channel when there is none or it is closed; Connection reconnects
+                // first when the connection has dropped.
+                if (_channel == null || !_channel.IsOpen)
                 {
                     _channel = Connection.CreateModel();
                 }

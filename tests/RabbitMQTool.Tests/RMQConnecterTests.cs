@@ -17,6 +17,8 @@ namespace RabbitMQTool.Tests
 
             connecter.Connection.Close();
             Assert.False(connecter.IsConnected);
+            Assert.True(connecter.Channel.IsOpen);
+            connecter.Connection.Close();
             Assert.True(connecter.Connection.IsOpen);
             Assert.True(connecter.IsConnected);
 
