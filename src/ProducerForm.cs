@@ -393,27 +393,35 @@ namespace RabbitMQTool
             }
             AddMessage(string.Format("线程{0}: 发送消息开始。", thid));
             _semaphore.WaitOne();
-            // Each worker creates its own channel, so no publish is shared across threads.
-            using (var model = this.Connect.CreateModel())
+            try
             {
-                // 创建算法相关变量
-                var sendMessages = queueMsg.Messages;   // 当前线程剩余需要发送的消息量
-                // The shared _messages is checked before every publish. A stop therefore takes
-                // effect after at most one more message per thread.
-                while (_messages > 0 && sendMessages > 0)
+                // Each worker creates its own channel, so no publish is shared across threads.
+                using (var model = this.Connect.CreateModel())
                 {
-                    // A send timestamp is appended to every body, so no two messages have exactly
-                    // the same payload.
-                    var body = string.Format("{0}   Send@{1:yyyy-MM-dd HH:mm:ss ffff}",
-                        queueMsg.Body,
-                        DateTime.Now);
+                    // 创建算法相关变量
+                    var sendMessages = queueMsg.Messages;   // 当前线程剩余需要发送的消息量
+                    // The shared _messages is checked before every publish. A stop therefore takes
+                    // effect after at most one more message per thread.
+                    while (_messages > 0 && sendMessages > 0)
+                    {
+                        // A send timestamp is appended to every body, so no two messages have exactly
+                        // the same payload.
+                        var body = string.Format("{0}   Send@{1:yyyy-MM-dd HH:mm:ss ffff}",
+                            queueMsg.Body,
+                            DateTime.Now);
 
-                    model.BasicPublish(queueMsg.ExchangeName,
-                        queueMsg.RouteKey, queueMsg.Properties, body.ToBytes());
-                    Interlocked.Decrement(ref _messages);
-                    Interlocked.Decrement(ref sendMessages);
-                    Thread.Sleep(ThreadThinkTime);
+                        model.BasicPublish(queueMsg.ExchangeName,
+                            queueMsg.RouteKey, queueMsg.Properties, body.ToBytes());
+                        Interlocked.Decrement(ref _messages);
+                        Interlocked.Decrement(ref sendMessages);
+                        Thread.Sleep(ThreadThinkTime);
+                    }
                 }
+            }
+            catch (Exception x)
+            {
+                // A closed channel or connection ends this worker only; it still releases below.
+                AddMessage(string.Format("线程{0}: 发送消息时异常，{1}\r\nStackTrace:\r\n{2}", thid, x.Message, x.StackTrace));
             }
             _semaphore.Release();
             AddMessage(string.Format("{0}: 发送消息结束。", thid));

@@ -187,6 +187,11 @@ namespace RabbitMQTool.Tests
             Assert.Equal("参数错误", ClickThroughBox(Find<Button>(_form, "btnStart")));
             Thread.Sleep(300);
             Assert.Equal(0u, Count());
+
+            // A missing exchange: the broker closes the worker's channel, the worker logs it and ends.
+            Set("txtExchangeName", Name + ".missing");
+            Send(1, 5, 1, 50, 60);
+            Assert.True(WaitFor(() => Idle && Log.Contains("发送消息时异常") && Log.Split('\n').Count(l => l.Contains("发送消息结束")) == 5));
         }
 
         [Fact]
