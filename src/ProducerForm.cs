@@ -35,14 +35,14 @@ namespace RabbitMQTool
         private TextBox txtExchangeName;
         private ComboBox comboExchangeType;
         private CheckBox chkExchangeDurable;
-        private CheckBox chkExchagneAutoDelete;
+        private CheckBox chkExchangeAutoDelete;
         private CheckBox chkExchangeInternal;
         private Button btnExchangeDel;
-        private Button btnExchagneCreate;
+        private Button btnExchangeCreate;
         private GroupBox groupBox5;
         private Button btnQueueDel;
         private Button btnQueueCreate;
-        private CheckBox chkQueueDelete;
+        private CheckBox chkQueueAutoDelete;
         private CheckBox chkQueueDurable;
         private TextBox txtQueueName;
         private CheckBox chkQueueExclusive;
@@ -68,12 +68,12 @@ namespace RabbitMQTool
         private Label label6;
         private TextBox txtMaxThinkTime;
         private TextBox txtMinThinkTime;
-        private CheckBox chkExchageIfUnused;
+        private CheckBox chkExchangeIfUnused;
         private CheckBox chkQueueIfEmpty;
-        private CheckBox chkQueueIfUnsed;
+        private CheckBox chkQueueIfUnused;
         private TextBox txtMessages;
         private Label label9;
-        private TextBox txtTotoalTime;
+        private TextBox txtTotalTime;
         private Label label8;
         private Label label10;
         private ToolTip toolTip;
@@ -122,7 +122,7 @@ namespace RabbitMQTool
             this.comboDeliverMode.SelectedIndex = 0;
 
             this.toolTip.SetToolTip(txtMessages, "达成条件即停止运行");
-            this.toolTip.SetToolTip(txtTotoalTime, "达成条件即停止运行");
+            this.toolTip.SetToolTip(txtTotalTime, "达成条件即停止运行");
             this.toolTip.SetToolTip(btnStart, "开始后即按设定运行，达成设定的时间或次数即停止运行。");
 
             // 初始化Exchange相关部分
@@ -141,8 +141,8 @@ namespace RabbitMQTool
             this.chkExchangeDurable.Checked = ConfigHelper.ExchangeDurable;
             this.chkExchangeDurable.CheckedChanged += (s, e) => { ConfigHelper.ExchangeDurable = this.chkExchangeDurable.Checked; };
             // 创建时默认的是否[AutoDelete]
-            this.chkExchagneAutoDelete.Checked = ConfigHelper.ExchangeAutoDelete;
-            this.chkExchagneAutoDelete.CheckedChanged += (s, e) => { ConfigHelper.ExchangeAutoDelete = this.chkExchagneAutoDelete.Checked; };
+            this.chkExchangeAutoDelete.Checked = ConfigHelper.ExchangeAutoDelete;
+            this.chkExchangeAutoDelete.CheckedChanged += (s, e) => { ConfigHelper.ExchangeAutoDelete = this.chkExchangeAutoDelete.Checked; };
             // 创建时默认的是否[Internal]
             this.chkExchangeInternal.Checked = ConfigHelper.ExchangeInternal;
             this.chkExchangeInternal.CheckedChanged += (s, e) => { ConfigHelper.ExchangeInternal = this.chkExchangeInternal.Checked; };
@@ -162,8 +162,8 @@ namespace RabbitMQTool
             this.txtMaxThinkTime.Text = ConfigHelper.ThreadThinkTimeMax.ToString();
             this.txtMaxThinkTime.LostFocus += (s, e) => { ConfigHelper.ThreadThinkTimeMax = this.txtMaxThinkTime.Text.ToInt(0); };
             // 默认的持续发送时间
-            this.txtTotoalTime.Text = ConfigHelper.TaskRunSeconds.ToString();
-            this.txtTotoalTime.LostFocus += (s, e) => { ConfigHelper.TaskRunSeconds = this.txtTotoalTime.Text.ToInt(1); };
+            this.txtTotalTime.Text = ConfigHelper.TaskRunSeconds.ToString();
+            this.txtTotalTime.LostFocus += (s, e) => { ConfigHelper.TaskRunSeconds = this.txtTotalTime.Text.ToInt(1); };
             // 发送默认预期数量
             this.txtMessages.Text = ConfigHelper.QueueMessages.ToString();
             // The stored message count falls back to 9 on bad input, the same fallback btnStart
@@ -183,7 +183,7 @@ namespace RabbitMQTool
             _timeoutTimer = new Timer(StopTask, "超时停止", Timeout.Infinite, Timeout.Infinite);
 
             // 按钮事件初始化
-            this.btnExchagneCreate.Click += (s, e) =>
+            this.btnExchangeCreate.Click += (s, e) =>
             {
                 try
                 {
@@ -194,7 +194,7 @@ namespace RabbitMQTool
                         model.ExchangeDeclare(txtExchangeName.Text,
                             comboExchangeType.SelectedItem.ToString(),
                             chkExchangeDurable.Checked,
-                            chkExchagneAutoDelete.Checked,
+                            chkExchangeAutoDelete.Checked,
                             null);
                         AddMessage(string.Format("创建了一个Exchange:<{0}>", txtExchangeName.Text));
                     }
@@ -210,7 +210,7 @@ namespace RabbitMQTool
                 {
                     using (var model = this.Connect.CreateModel())
                     {
-                        model.ExchangeDelete(txtExchangeName.Text, chkExchageIfUnused.Checked);
+                        model.ExchangeDelete(txtExchangeName.Text, chkExchangeIfUnused.Checked);
                         AddMessage(string.Format("删除了一个Exchange:<{0}>", txtExchangeName.Text));
                     }
                 }
@@ -228,7 +228,7 @@ namespace RabbitMQTool
                         model.QueueDeclare(txtQueueName.Text,
                             chkQueueDurable.Checked,
                             chkQueueExclusive.Checked,
-                            chkQueueDelete.Checked,
+                            chkQueueAutoDelete.Checked,
                             null);
                         AddMessage(string.Format("创建了一个Queue:<{0}>", txtQueueName.Text));
                     }
@@ -244,7 +244,7 @@ namespace RabbitMQTool
                 {
                     using (var model = this.Connect.CreateModel())
                     {
-                        model.QueueDelete(txtQueueName.Text, chkQueueIfUnsed.Checked, chkQueueIfEmpty.Checked);
+                        model.QueueDelete(txtQueueName.Text, chkQueueIfUnused.Checked, chkQueueIfEmpty.Checked);
                         AddMessage(string.Format("删除了一个Queue:<{0}>", txtQueueName.Text));
                     }
                 }
@@ -327,26 +327,26 @@ namespace RabbitMQTool
                 }
 
                 var threadNumber = this.txtThreads.Text.ToInt(1);
-                var seconds = this.txtTotoalTime.Text.ToInt(1);
-                var productAmmount = this.txtMessages.Text.ToInt(9);
-                var exchangName = txtExchangeName.Text;
+                var seconds = this.txtTotalTime.Text.ToInt(1);
+                var productAmount = this.txtMessages.Text.ToInt(9);
+                var exchangeName = txtExchangeName.Text;
                 var routeKey = txtMessageRouteKey.Text;
                 var body = txtBody.Text;
                 // 验证所有参数是否正确
                 if (threadNumber < 1
                     || seconds < 1
-                    || productAmmount < 1
-                    || exchangName.IsNullOrWhiteSpace())
+                    || productAmount < 1
+                    || exchangeName.IsNullOrWhiteSpace())
                 {
                     MessageBox.Show("消息发送的相关参数设定有误，中断执行。", "参数错误");
                     return;
                 }
 
                 // 计算每个线程发送的数量，若线程数比需求产量还大，则强制调整为产量数
-                threadNumber = productAmmount > threadNumber ? threadNumber : productAmmount;
+                threadNumber = productAmount > threadNumber ? threadNumber : productAmount;
                 // 原子写入需要发送的消息数量
-                var old = Interlocked.Exchange(ref _messages, productAmmount);
-                AddMessage(string.Format("设置发送的消息数量为<{0}> 原值为:<{1}>。线程数:{2}", productAmmount, old, threadNumber));
+                var old = Interlocked.Exchange(ref _messages, productAmount);
+                AddMessage(string.Format("设置发送的消息数量为<{0}> 原值为:<{1}>。线程数:{2}", productAmount, old, threadNumber));
                 // 创建同步量
                 _semaphore = new Semaphore(0, threadNumber);
                 // 计算总量中每个线程能发送的数量
@@ -357,7 +357,7 @@ namespace RabbitMQTool
                     ThreadPool.QueueUserWorkItem(PushMessage, new QueueMessage
                     {
                         Messages = messagesArray[i],
-                        ExchangeName = exchangName,
+                        ExchangeName = exchangeName,
                         RouteKey = routeKey,
                         Properties = prop,
                         Body = body
@@ -469,17 +469,17 @@ namespace RabbitMQTool
         /// <summary>
         /// 开始按钮
         /// </summary>
-        protected void BtnStartState(bool runing)
+        protected void BtnStartState(bool running)
         {
-            this.btnStart.Enabled = !runing;
+            this.btnStart.Enabled = !running;
         }
 
         /// <summary>
         /// 停止按钮
         /// </summary>
-        protected void BtnStopState(bool runing)
+        protected void BtnStopState(bool running)
         {
-            this.btnStop.Enabled = runing;
+            this.btnStop.Enabled = running;
         }
 
         /// <summary>
@@ -539,7 +539,7 @@ namespace RabbitMQTool
             this.label10 = new System.Windows.Forms.Label();
             this.txtMessages = new System.Windows.Forms.TextBox();
             this.label9 = new System.Windows.Forms.Label();
-            this.txtTotoalTime = new System.Windows.Forms.TextBox();
+            this.txtTotalTime = new System.Windows.Forms.TextBox();
             this.label8 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
@@ -564,19 +564,19 @@ namespace RabbitMQTool
             this.txtBindRouteKey = new System.Windows.Forms.TextBox();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.chkQueueIfEmpty = new System.Windows.Forms.CheckBox();
-            this.chkQueueIfUnsed = new System.Windows.Forms.CheckBox();
+            this.chkQueueIfUnused = new System.Windows.Forms.CheckBox();
             this.chkQueueExclusive = new System.Windows.Forms.CheckBox();
             this.btnQueueDel = new System.Windows.Forms.Button();
             this.btnQueueCreate = new System.Windows.Forms.Button();
-            this.chkQueueDelete = new System.Windows.Forms.CheckBox();
+            this.chkQueueAutoDelete = new System.Windows.Forms.CheckBox();
             this.chkQueueDurable = new System.Windows.Forms.CheckBox();
             this.txtQueueName = new System.Windows.Forms.TextBox();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
-            this.chkExchageIfUnused = new System.Windows.Forms.CheckBox();
+            this.chkExchangeIfUnused = new System.Windows.Forms.CheckBox();
             this.btnExchangeDel = new System.Windows.Forms.Button();
-            this.btnExchagneCreate = new System.Windows.Forms.Button();
+            this.btnExchangeCreate = new System.Windows.Forms.Button();
             this.chkExchangeInternal = new System.Windows.Forms.CheckBox();
-            this.chkExchagneAutoDelete = new System.Windows.Forms.CheckBox();
+            this.chkExchangeAutoDelete = new System.Windows.Forms.CheckBox();
             this.chkExchangeDurable = new System.Windows.Forms.CheckBox();
             this.comboExchangeType = new System.Windows.Forms.ComboBox();
             this.txtExchangeName = new System.Windows.Forms.TextBox();
@@ -667,7 +667,7 @@ namespace RabbitMQTool
             this.groupBox9.Controls.Add(this.label10);
             this.groupBox9.Controls.Add(this.txtMessages);
             this.groupBox9.Controls.Add(this.label9);
-            this.groupBox9.Controls.Add(this.txtTotoalTime);
+            this.groupBox9.Controls.Add(this.txtTotalTime);
             this.groupBox9.Controls.Add(this.label8);
             this.groupBox9.Controls.Add(this.label7);
             this.groupBox9.Controls.Add(this.label6);
@@ -711,13 +711,13 @@ namespace RabbitMQTool
             this.label9.TabIndex = 20;
             this.label9.Text = "发送数量:";
             // 
-            // txtTotoalTime
+            // txtTotalTime
             // 
-            this.txtTotoalTime.Location = new System.Drawing.Point(67, 45);
-            this.txtTotoalTime.Name = "txtTotoalTime";
-            this.txtTotoalTime.Size = new System.Drawing.Size(55, 21);
-            this.txtTotoalTime.TabIndex = 19;
-            this.txtTotoalTime.Text = "60";
+            this.txtTotalTime.Location = new System.Drawing.Point(67, 45);
+            this.txtTotalTime.Name = "txtTotalTime";
+            this.txtTotalTime.Size = new System.Drawing.Size(55, 21);
+            this.txtTotalTime.TabIndex = 19;
+            this.txtTotalTime.Text = "60";
             // 
             // label8
             // 
@@ -920,11 +920,11 @@ namespace RabbitMQTool
             // groupBox5
             // 
             this.groupBox5.Controls.Add(this.chkQueueIfEmpty);
-            this.groupBox5.Controls.Add(this.chkQueueIfUnsed);
+            this.groupBox5.Controls.Add(this.chkQueueIfUnused);
             this.groupBox5.Controls.Add(this.chkQueueExclusive);
             this.groupBox5.Controls.Add(this.btnQueueDel);
             this.groupBox5.Controls.Add(this.btnQueueCreate);
-            this.groupBox5.Controls.Add(this.chkQueueDelete);
+            this.groupBox5.Controls.Add(this.chkQueueAutoDelete);
             this.groupBox5.Controls.Add(this.chkQueueDurable);
             this.groupBox5.Controls.Add(this.txtQueueName);
             this.groupBox5.Location = new System.Drawing.Point(7, 63);
@@ -944,15 +944,15 @@ namespace RabbitMQTool
             this.chkQueueIfEmpty.Text = "ifEmpty";
             this.chkQueueIfEmpty.UseVisualStyleBackColor = true;
             // 
-            // chkQueueIfUnsed
+            // chkQueueIfUnused
             // 
-            this.chkQueueIfUnsed.AutoSize = true;
-            this.chkQueueIfUnsed.Location = new System.Drawing.Point(574, 15);
-            this.chkQueueIfUnsed.Name = "chkQueueIfUnsed";
-            this.chkQueueIfUnsed.Size = new System.Drawing.Size(72, 16);
-            this.chkQueueIfUnsed.TabIndex = 8;
-            this.chkQueueIfUnsed.Text = "ifUnused";
-            this.chkQueueIfUnsed.UseVisualStyleBackColor = true;
+            this.chkQueueIfUnused.AutoSize = true;
+            this.chkQueueIfUnused.Location = new System.Drawing.Point(574, 15);
+            this.chkQueueIfUnused.Name = "chkQueueIfUnused";
+            this.chkQueueIfUnused.Size = new System.Drawing.Size(72, 16);
+            this.chkQueueIfUnused.TabIndex = 8;
+            this.chkQueueIfUnused.Text = "ifUnused";
+            this.chkQueueIfUnused.UseVisualStyleBackColor = true;
             // 
             // chkQueueExclusive
             // 
@@ -982,15 +982,15 @@ namespace RabbitMQTool
             this.btnQueueCreate.Text = "创建";
             this.btnQueueCreate.UseVisualStyleBackColor = true;
             // 
-            // chkQueueDelete
+            // chkQueueAutoDelete
             // 
-            this.chkQueueDelete.AutoSize = true;
-            this.chkQueueDelete.Location = new System.Drawing.Point(320, 15);
-            this.chkQueueDelete.Name = "chkQueueDelete";
-            this.chkQueueDelete.Size = new System.Drawing.Size(84, 16);
-            this.chkQueueDelete.TabIndex = 3;
-            this.chkQueueDelete.Text = "AutoDelete";
-            this.chkQueueDelete.UseVisualStyleBackColor = true;
+            this.chkQueueAutoDelete.AutoSize = true;
+            this.chkQueueAutoDelete.Location = new System.Drawing.Point(320, 15);
+            this.chkQueueAutoDelete.Name = "chkQueueAutoDelete";
+            this.chkQueueAutoDelete.Size = new System.Drawing.Size(84, 16);
+            this.chkQueueAutoDelete.TabIndex = 3;
+            this.chkQueueAutoDelete.Text = "AutoDelete";
+            this.chkQueueAutoDelete.UseVisualStyleBackColor = true;
             // 
             // chkQueueDurable
             // 
@@ -1011,11 +1011,11 @@ namespace RabbitMQTool
             // 
             // groupBox4
             // 
-            this.groupBox4.Controls.Add(this.chkExchageIfUnused);
+            this.groupBox4.Controls.Add(this.chkExchangeIfUnused);
             this.groupBox4.Controls.Add(this.btnExchangeDel);
-            this.groupBox4.Controls.Add(this.btnExchagneCreate);
+            this.groupBox4.Controls.Add(this.btnExchangeCreate);
             this.groupBox4.Controls.Add(this.chkExchangeInternal);
-            this.groupBox4.Controls.Add(this.chkExchagneAutoDelete);
+            this.groupBox4.Controls.Add(this.chkExchangeAutoDelete);
             this.groupBox4.Controls.Add(this.chkExchangeDurable);
             this.groupBox4.Controls.Add(this.comboExchangeType);
             this.groupBox4.Controls.Add(this.txtExchangeName);
@@ -1026,15 +1026,15 @@ namespace RabbitMQTool
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "Exchange";
             // 
-            // chkExchageIfUnused
+            // chkExchangeIfUnused
             // 
-            this.chkExchageIfUnused.AutoSize = true;
-            this.chkExchageIfUnused.Location = new System.Drawing.Point(646, 15);
-            this.chkExchageIfUnused.Name = "chkExchageIfUnused";
-            this.chkExchageIfUnused.Size = new System.Drawing.Size(72, 16);
-            this.chkExchageIfUnused.TabIndex = 7;
-            this.chkExchageIfUnused.Text = "ifUnused";
-            this.chkExchageIfUnused.UseVisualStyleBackColor = true;
+            this.chkExchangeIfUnused.AutoSize = true;
+            this.chkExchangeIfUnused.Location = new System.Drawing.Point(646, 15);
+            this.chkExchangeIfUnused.Name = "chkExchangeIfUnused";
+            this.chkExchangeIfUnused.Size = new System.Drawing.Size(72, 16);
+            this.chkExchangeIfUnused.TabIndex = 7;
+            this.chkExchangeIfUnused.Text = "ifUnused";
+            this.chkExchangeIfUnused.UseVisualStyleBackColor = true;
             // 
             // btnExchangeDel
             // 
@@ -1045,14 +1045,14 @@ namespace RabbitMQTool
             this.btnExchangeDel.Text = "删除";
             this.btnExchangeDel.UseVisualStyleBackColor = true;
             // 
-            // btnExchagneCreate
+            // btnExchangeCreate
             // 
-            this.btnExchagneCreate.Location = new System.Drawing.Point(537, 11);
-            this.btnExchagneCreate.Name = "btnExchagneCreate";
-            this.btnExchagneCreate.Size = new System.Drawing.Size(50, 23);
-            this.btnExchagneCreate.TabIndex = 5;
-            this.btnExchagneCreate.Text = "创建";
-            this.btnExchagneCreate.UseVisualStyleBackColor = true;
+            this.btnExchangeCreate.Location = new System.Drawing.Point(537, 11);
+            this.btnExchangeCreate.Name = "btnExchangeCreate";
+            this.btnExchangeCreate.Size = new System.Drawing.Size(50, 23);
+            this.btnExchangeCreate.TabIndex = 5;
+            this.btnExchangeCreate.Text = "创建";
+            this.btnExchangeCreate.UseVisualStyleBackColor = true;
             // 
             // chkExchangeInternal
             // 
@@ -1065,15 +1065,15 @@ namespace RabbitMQTool
             this.chkExchangeInternal.Text = "Internal";
             this.chkExchangeInternal.UseVisualStyleBackColor = true;
             // 
-            // chkExchagneAutoDelete
+            // chkExchangeAutoDelete
             // 
-            this.chkExchagneAutoDelete.AutoSize = true;
-            this.chkExchagneAutoDelete.Location = new System.Drawing.Point(366, 16);
-            this.chkExchagneAutoDelete.Name = "chkExchagneAutoDelete";
-            this.chkExchagneAutoDelete.Size = new System.Drawing.Size(84, 16);
-            this.chkExchagneAutoDelete.TabIndex = 3;
-            this.chkExchagneAutoDelete.Text = "AutoDelete";
-            this.chkExchagneAutoDelete.UseVisualStyleBackColor = true;
+            this.chkExchangeAutoDelete.AutoSize = true;
+            this.chkExchangeAutoDelete.Location = new System.Drawing.Point(366, 16);
+            this.chkExchangeAutoDelete.Name = "chkExchangeAutoDelete";
+            this.chkExchangeAutoDelete.Size = new System.Drawing.Size(84, 16);
+            this.chkExchangeAutoDelete.TabIndex = 3;
+            this.chkExchangeAutoDelete.Text = "AutoDelete";
+            this.chkExchangeAutoDelete.UseVisualStyleBackColor = true;
             // 
             // chkExchangeDurable
             // 

@@ -70,7 +70,7 @@ namespace RabbitMQTool.Tests
         {
             Set("txtThreads", threads.ToString());
             Set("txtMessages", count.ToString());
-            Set("txtTotoalTime", seconds.ToString());
+            Set("txtTotalTime", seconds.ToString());
             Set("txtMinThinkTime", minThink.ToString());
             Set("txtMaxThinkTime", maxThink.ToString());
             Click("btnStart");
@@ -91,23 +91,23 @@ namespace RabbitMQTool.Tests
         {
             Find<ComboBox>(_form, "comboExchangeType").SelectedItem = "fanout";
             Check("chkExchangeDurable", true);
-            Click("btnExchagneCreate");
+            Click("btnExchangeCreate");
             Assert.Contains("创建了一个Exchange:<" + Name + ">", Log);
             Broker.ExchangeDeclare(Name, "fanout", true, false, null);
 
             // A redeclare with another type is refused, and the form goes on.
             Find<ComboBox>(_form, "comboExchangeType").SelectedItem = "direct";
-            Click("btnExchagneCreate");
+            Click("btnExchangeCreate");
             Assert.Contains("创建Exchange时异常", Log);
 
             Broker.QueueDeclare(Name, false, false, false, null);
             Broker.QueueBind(Name, Name, "");
-            Check("chkExchageIfUnused", true);
+            Check("chkExchangeIfUnused", true);
             Click("btnExchangeDel");
             Assert.Contains("删除Exchange时异常", Log);
             Broker.ExchangeDeclarePassive(Name);
 
-            Check("chkExchageIfUnused", false);
+            Check("chkExchangeIfUnused", false);
             Click("btnExchangeDel");
             Assert.Contains("删除了一个Exchange:<" + Name + ">", Log);
             Assert.Throws<OperationInterruptedException>(() => Broker.ExchangeDeclarePassive(Name));
@@ -117,7 +117,7 @@ namespace RabbitMQTool.Tests
         public void QueueCreateAndDelete()
         {
             Check("chkQueueDurable", true);
-            Check("chkQueueDelete", true);
+            Check("chkQueueAutoDelete", true);
             Click("btnQueueCreate");
             Assert.Contains("创建了一个Queue:<" + Name + ">", Log);
             Broker.QueueDeclare(Name, true, false, true, null);
@@ -234,12 +234,12 @@ namespace RabbitMQTool.Tests
                 new[] {"txtExchangeName", "ExchangeName", Name},
                 new[] {"comboExchangeType", "ExchangeType", "topic"},
                 new[] {"chkExchangeDurable", "ExchangeDurable", "True"},
-                new[] {"chkExchagneAutoDelete", "ExchangeAutoDelete", "True"},
+                new[] {"chkExchangeAutoDelete", "ExchangeAutoDelete", "True"},
                 new[] {"txtBindRouteKey", "BindRouteKey", "bind.key"},
                 new[] {"txtThreads", "Threads", "4"},
                 new[] {"txtMinThinkTime", "ThreadThinkTimeMin", "5"},
                 new[] {"txtMaxThinkTime", "ThreadThinkTimeMax", "7"},
-                new[] {"txtTotoalTime", "TaskRunAmount", "30"},
+                new[] {"txtTotalTime", "TaskRunAmount", "30"},
                 new[] {"txtMessages", "QueueMessages", "20"},
                 new[] {"txtMessageRouteKey", "MessageRouteKey", "message.key"}
             };
