@@ -145,20 +145,20 @@ namespace RabbitMQTool.Components
         /// </summary>
         private static void SetValue(string key, object value)
         {
-            Configuration cfa = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
+            Configuration config = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
 
             //判断Key是否存在，不存在则添加
-            if (!cfa.AppSettings.Settings.AllKeys.Contains(key))
+            if (!config.AppSettings.Settings.AllKeys.Contains(key))
             {
-                cfa.AppSettings.Settings.Add(key, value.ToString());
+                config.AppSettings.Settings.Add(key, value.ToString());
             }
             else
             {
-                cfa.AppSettings.Settings[key].Value = value.ToString();
+                config.AppSettings.Settings[key].Value = value.ToString();
             }
 
             // ConfigurationManager.AppSettings keeps its cached copy after this save.
-            cfa.Save(ConfigurationSaveMode.Modified);
+            config.Save(ConfigurationSaveMode.Modified);
         }
     }
 }
